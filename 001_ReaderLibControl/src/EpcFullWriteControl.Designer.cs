@@ -299,6 +299,7 @@ namespace ReaderLib.Control
             this.btnPrevTag.TabIndex = 48;
             this.btnPrevTag.Text = "撤销上传写入数据";
             this.btnPrevTag.UseVisualStyleBackColor = true;
+            this.btnPrevTag.Click += new System.EventHandler(this.btnPrevTag_Click);
             // 
             // label2
             // 

@@ -514,6 +514,7 @@ namespace ReaderLib.Control
                     listViewEPC.Items[0].EnsureVisible();
                     Application.DoEvents();
                 }
+                btnStart.Visible = btnStop.Visible = false;
                 if (CheckImportTags() == false)
                 {
                     // Start and Stop appear only when the import passed the check and produced
@@ -647,6 +648,11 @@ namespace ReaderLib.Control
         private void btnStop_Click(object sender, EventArgs e)
         {
             AutoStop();
+        }
+
+        private void btnPrevTag_Click(object sender, EventArgs e)
+        {
+            tagDataWrite1.PrevCard();
         }
         #endregion
 
