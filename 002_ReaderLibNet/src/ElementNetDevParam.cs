@@ -218,4 +218,111 @@ namespace ReaderLib.Net
         public Byte[] reserved;
 
     }
+
+    /// <summary>
+    /// ZL网口参数(170字节帧去掉3字节帧头), 端口高字节在前
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi, Pack = 1, Size = 167)]
+    public struct NetDevParamZ
+    {
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 6)]
+        public Byte[] DevID;            //MAC
+
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4)]
+        public Byte[] LocalIP;
+
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4)]
+        public Byte[] LocalGateWay;
+
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4)]
+        public Byte[] LocalNetMask;
+
+        public Byte DHCP;
+
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 6)]
+        public Byte[] DeviceName;
+
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 2)]
+        public Byte[] LocalPort;
+
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 2)]
+        public Byte[] RemotePort;
+
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 30)]
+        public Byte[] RemoteString;
+
+        public Byte WorkMode;
+        public Byte APPPro;
+        public Byte Baudrate;
+        public Byte DataSize;
+        public Byte Parity;
+        public Byte StopBits;
+        public Byte Func_EN;
+        public Byte KeepAlive;
+        public Byte ReconTime;
+
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 2)]
+        public Byte[] WebPort;
+
+        public Byte Ver;
+
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 96)]
+        public Byte[] User_Param;       //flag/len/value
+    }
+
+    /// <summary>
+    /// AW模块公共参数, 端口低字节在前
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi, Pack = 1, Size = 121)]
+    public struct NetDevParamAPub
+    {
+        public Byte mode;               //1-STA 2-AP 3-STA&AP
+        public Byte cs;
+        public Byte protocol;
+
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 2)]
+        public Byte[] port;
+
+        public Byte dns;
+
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+        public Byte[] remoteip;
+
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 64)]
+        public Byte[] hostname;
+
+        public Byte heart;
+
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 2)]
+        public Byte[] heartticks;
+
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32)]
+        public Byte[] heartname;
+    }
+
+    /// <summary>
+    /// AW模块STA/AP参数, 地址为ASCII文本
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi, Pack = 1, Size = 147)]
+    public struct NetDevParamASsid
+    {
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32)]
+        public Byte[] ssid;
+
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 64)]
+        public Byte[] password;
+
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+        public Byte[] ip;
+
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+        public Byte[] gw;
+
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+        public Byte[] netmask;
+
+        public Byte authmode;
+        public Byte channel;
+        public Byte dhcp;
+    }
 }

@@ -17,4 +17,23 @@ namespace ReaderLib.Net
     {
         NON, UD_NET, UD_WIFI, AD_NET, AD_WIFI, AD_CAM, MJ_NET, ZL_NET, CH_NET9121
     }
+
+    public enum NetState
+    {
+        Received, UDPBoardcast, ExceptionDis
+    }
+
+    public enum EM_LANGUAGE
+    {
+        LANGUAGE_EN = 0,
+        LANGUAGE_CH = 1
+    }
+
+    /// <summary>
+    /// In the order of NetControlCH's cmbServType items.
+    /// </summary>
+    public enum ServerType
+    {
+        TCPServer, TCPClient, UDPServer, UDPClient
+    }
 }

@@ -3,6 +3,8 @@ using System.Net;
 
 namespace ReaderLib.Net
 {
+    public delegate void UdpEventHandler(object sender, UdpEventArgs e);
+
     /// <summary>
     /// Carries one UDP event. Exception events carry only Status and Massage, with the endpoints
     /// and Datagram null.
