@@ -43,8 +43,10 @@ namespace ReaderLib.Net {
         void BctSearch_BctEvent (object sender, UdpEventArgs e) {
             if (e.Status == NetState.UDPBoardcast) {
                 if (e.Param == null) return;
+                int count = BctParamArray.Count;
                 AddBctParam((BctParam)e.Param);
-                if (NetBroadcastReceived != null) NetBroadcastReceived(sender, (BctParam)e.Param);
+                // A module answers each broadcast address it hears; only its first reply is reported.
+                if (BctParamArray.Count > count && NetBroadcastReceived != null) NetBroadcastReceived(sender, (BctParam)e.Param);
             }
         }
 

@@ -164,9 +164,9 @@ namespace ReaderLib.Net
         //设置
         private void btnDeal_Click(object sender, EventArgs e)
         {
-            // The form closes before the dialog opens, so FormClosing shuts the listeners and no
-            // further replies arrive while a device is being configured.
-            Close();
+            // The listeners are shut before the dialog opens, so no further replies arrive while a
+            // device is being configured; the form closes once the dialog is done.
+            NetConfig_FormClosing(this, null);
             this.Hide();
             // Uses the shared NetConfigPub.BctParam set on selection, not the bctParam field;
             // types with no case close the form and open nothing.
@@ -188,6 +188,7 @@ namespace ReaderLib.Net
                     new NetControlCH(NetConfigPub.BctParam).ShowDialog();
                     break;
             }
+            Close();
         }
 
         //搜索

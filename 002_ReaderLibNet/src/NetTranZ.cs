@@ -34,6 +34,7 @@ namespace ReaderLib.Net
         {
             m_UdpCli.UdpEvent += new UdpEventHandler(UdpCli_UdpEvent);
             m_UdpCli.BroadcastPort = BroadcastPort;
+            m_UdpCli.EnableBroadcast = true;
         }
 
         /// <summary>
