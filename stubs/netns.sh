@@ -34,7 +34,7 @@ ip -n $HOST_NS link set rlnet-h up
 ip -n $DEV_NS link set rlnet-d up
 set +e
 
-ip netns exec $DEV_NS mono "$exe" $DEV_IP >"$log" 2>&1 &
+ip netns exec $DEV_NS mono "$exe" $DEV_IP rlnet-d >"$log" 2>&1 &
 pid=$!
 for i in $(seq 150); do grep -q listening "$log" && break; sleep 0.1; done
 grep -q listening "$log" || { echo "netns.sh: module stand-in did not start:" >&2; cat "$log" >&2; exit 2; }

@@ -2,9 +2,13 @@
 // W (UD WiFi, port 48899), U (UD net, 1500), A (AW WiFi, 49000), Z (ZL net, 1092) and
 // CH (CH net, 1093). It answers the discovery frames of all five, and the read, write and save
 // requests of A, Z and CH, keeping each module's settings in memory as the bytes of its wire
-// blocks. Every reply goes back to the sender from the port the request came in on.
-// Usage: mono NetModules.exe DEVICE_IP   (the address of this end; the modules start with it)
+// blocks. Every reply goes back to the sender from the module's own IP, as set in its settings
+// (added to the device's interface when it is new), and the port the request came in on.
+// Usage: mono NetModules.exe DEVICE_IP DEVICE   (this end's address, which the modules start
+// with, and its interface)
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -17,6 +21,8 @@ static class NetModules
     static byte[] Mac(int n) { return new byte[] { 0x02, 0x52, 0x4C, 0x00, 0x00, (byte)n }; }
     static readonly byte[] macW = Mac(1), macU = Mac(2), macA = Mac(3), macZ = Mac(4), macCH = Mac(5);
     static byte[] ip, gw, mask = { 255, 255, 255, 0 };
+    static string device;
+    static readonly HashSet<string> owned = new HashSet<string>();
     static byte[] z = new byte[167], aPub = new byte[121], aSta = new byte[147], aAp = new byte[147], chHw = new byte[74], chPort = new byte[65];
 
     static void Put(byte[] dst, int at, byte[] src) { Array.Copy(src, 0, dst, at, src.Length); }
@@ -29,6 +35,8 @@ static class NetModules
     {
         IPAddress dev = IPAddress.Parse(args[0]);
         ip = dev.GetAddressBytes();
+        device = args[1];
+        owned.Add(dev.ToString());
         gw = new byte[] { ip[0], ip[1], ip[2], 1 };
         string ipText = dev.ToString(), gwText = new IPAddress(gw).ToString();
 
@@ -55,7 +63,9 @@ static class NetModules
         int[] ports = { 48899, 1500, 49000, 1092, 1093 };
         foreach (int port in ports)
         {
-            UdpClient udp = new UdpClient(new IPEndPoint(IPAddress.Any, port));
+            UdpClient udp = new UdpClient();
+            udp.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+            udp.Client.Bind(new IPEndPoint(IPAddress.Any, port));
             new Thread(() => Serve(udp, port)) { IsBackground = true }.Start();
         }
         Console.WriteLine("NetModules: W U A Z CH listening on " + ipText);
@@ -69,10 +79,41 @@ static class NetModules
             IPEndPoint from = null;
             byte[] req = udp.Receive(ref from);
             byte[] reply;
-            lock (sync) reply = Answer(port, req);
-            Console.WriteLine("port " + port + " from " + from + ": " + BitConverter.ToString(req, 0, Math.Min(req.Length, 8)) + " -> " + (reply == null ? "no reply" : reply.Length + " bytes"));
+            IPAddress source;
+            lock (sync)
+            {
+                reply = Answer(port, req);
+                source = Source(port);
+            }
+            Console.WriteLine("port " + port + " from " + from + ": " + BitConverter.ToString(req, 0, Math.Min(req.Length, 8)) + " -> " + (reply == null ? "no reply" : reply.Length + " bytes from " + source));
             if (reply == null) continue;
-            udp.Send(reply, reply.Length, from);
+            using (Socket s = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
+            {
+                s.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+                if (owned.Add(source.ToString())) Process.Start("ip", "addr add " + source + "/32 dev " + device).WaitForExit();
+                try
+                {
+                    s.Bind(new IPEndPoint(source, port));
+                    s.SendTo(reply, from);
+                }
+                catch (SocketException ex)
+                {
+                    Console.WriteLine("  not sent: " + ex.Message);
+                }
+            }
+        }
+    }
+
+    // The IP each module has in its settings: A its STA one, or its AP one in AP mode.
+    static IPAddress Source(int port)
+    {
+        IPAddress a;
+        switch (port)
+        {
+            case 49000: return IPAddress.TryParse(Text(aPub[0] == 2 ? aAp : aSta, 96, 16), out a) ? a : new IPAddress(ip);
+            case 1092: return new IPAddress(z.Skip(6).Take(4).ToArray());
+            case 1093: return new IPAddress(chHw.Skip(32).Take(4).ToArray());
+            default: return new IPAddress(ip);
         }
     }
 
@@ -116,11 +157,9 @@ static class NetModules
     static byte[] AnswerA(byte[] q)
     {
         if (q.Length < 7 || q[0] != 0xA5 || q.Length != q[5] + 7 || q.Sum(x => x) % 256 != 0) return null;
-        if (q[3] == 1) // Search: MAC, IP, VER, name (the AP SSID); the IP is the STA one unless in AP mode.
+        if (q[3] == 1) // Search: MAC, IP, VER, name (the AP SSID).
         {
-            string addr = Text(aPub[0] == 2 ? aAp : aSta, 96, 16);
-            IPAddress a;
-            return FrameA(1, Cat(macA, IPAddress.TryParse(addr, out a) ? a.GetAddressBytes() : new byte[4], new byte[] { 1, 2 }, Encoding.ASCII.GetBytes(Text(aAp, 0, 32))));
+            return FrameA(1, Cat(macA, Source(49000).GetAddressBytes(), new byte[] { 1, 2 }, Encoding.ASCII.GetBytes(Text(aAp, 0, 32))));
         }
         if (!Same(q, 6, macA)) return null;
         byte sel = q.Length > 13 ? q[12] : (byte)0xFF;
