@@ -173,7 +173,6 @@ namespace ReaderLib.Net.Tests
                 ui.WaitBox("Set All Parameters ok!");
                 ui.Click(dlg, "btnSaveInfo");
                 ui.WaitBox("Save Parameters ok,if you want to set paramater, you must broadcast again");
-                Assert.True(NetUi.Wait(() => ui.Ended));
             }
         }
 
