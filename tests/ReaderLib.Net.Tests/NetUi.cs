@@ -12,15 +12,17 @@ using ReaderLib.Net;
 namespace ReaderLib.Net.Tests
 {
     /// <summary>
-    /// The example's net start, Application.Run(new NetConfig(language)), on its own UI thread.
-    /// The test thread acts through Invoke; a UI timer answers the message boxes and keeps their
-    /// texts, so no test hangs on one.
+    /// The example's net start, NetConfig(language), shown on one UI thread that lives as long as
+    /// the tests (Mono's X11 driver stalls when UI threads overlap). The test thread acts through
+    /// Invoke; a UI timer answers the message boxes and keeps their texts, so no test hangs on one.
     /// </summary>
     public sealed class NetUi : IDisposable
     {
         public NetConfig Main;
         private readonly List<string> mBoxes = new List<string>();
-        private readonly Thread mThread;
+        private bool mClosed;
+        private static NetUi sCurrent;
+        private static Control sPump;
 
         /// <summary>UDP goes out only inside the namespaces that stubs/netns.sh makes.</summary>
         public static void RequireNetns()
@@ -29,42 +31,54 @@ namespace ReaderLib.Net.Tests
                 throw new InvalidOperationException("UDP tests run only inside bash stubs/netns.sh (READERLIB_NETNS is not set)");
         }
 
+        private static void StartUi()
+        {
+            ManualResetEvent ready = new ManualResetEvent(false);
+            Thread thread = new Thread(() =>
+            {
+                sPump = new Control();
+                sPump.CreateControl();
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += (s, e) => sCurrent?.AnswerBoxes();
+                timer.Start();
+                Application.ThreadException += (s, e) => { lock (sCurrent.mBoxes) sCurrent.mBoxes.Add("exception: " + e.Exception); };
+                ready.Set();
+                Application.Run();
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            ready.WaitOne();
+        }
+
         public NetUi(int language = 0)
         {
             RequireNetns();
-            ManualResetEvent shown = new ManualResetEvent(false);
-            mThread = new Thread(() =>
+            if (sPump == null) StartUi();
+            sCurrent = this;
+            Do(() =>
             {
-                using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
-                {
-                    timer.Tick += (s, e) => AnswerBoxes();
-                    timer.Start();
-                    Application.ThreadException += (s, e) => { lock (mBoxes) mBoxes.Add("exception: " + e.Exception); };
-                    Main = new NetConfig(language);
-                    Main.Shown += (s, e) => shown.Set();
-                    Application.Run(Main);
-                }
+                Main = new NetConfig(language);
+                Main.FormClosed += (s, e) => mClosed = true;
+                Main.Show();
             });
-            mThread.IsBackground = true;
-            mThread.SetApartmentState(ApartmentState.STA);
-            mThread.Start();
-            Assert(shown.WaitOne(10000), "NetConfig not shown");
             Assert(Wait(() => Do(() => ((IList)Field(Main, "bctSearchArray")).Count > 0)), "no listener");
         }
 
         public T Do<T>(Func<T> f)
         {
-            return (T)Main.Invoke(f);
+            return (T)sPump.Invoke(f);
         }
 
         public void Do(Action a)
         {
-            Main.Invoke(a);
+            sPump.Invoke(a);
         }
 
+        /// <summary>The search form has closed.</summary>
         public bool Ended
         {
-            get { return !mThread.IsAlive; }
+            get { return mClosed; }
         }
 
         public static bool Wait(Func<bool> condition, int ms = 8000)
@@ -85,7 +99,7 @@ namespace ReaderLib.Net.Tests
 
         public void WaitBox(string text)
         {
-            Assert(Wait(() => { try { Main.BeginInvoke((MethodInvoker)AnswerBoxes); } catch (InvalidOperationException) { } return Boxes.Contains(text); }, 30000), "no box '" + text + "', got: " + string.Join(" / ", Boxes));
+            Assert(Wait(() => { sPump.BeginInvoke((MethodInvoker)AnswerBoxes); return Boxes.Contains(text); }, 30000), "no box '" + text + "', got: " + string.Join(" / ", Boxes));
             lock (mBoxes) mBoxes.Remove(text);
         }
 
@@ -113,7 +127,7 @@ namespace ReaderLib.Net.Tests
         /// <summary>Config: opens the dialog of the selected kind and waits for its first read.</summary>
         public T Config<T>(string firstBox = "Get All Parameters ok!") where T : Form
         {
-            Main.BeginInvoke((MethodInvoker)(() => Find<Button>(Main, "btnDeal").PerformClick()));
+            sPump.BeginInvoke((MethodInvoker)(() => Find<Button>(Main, "btnDeal").PerformClick()));
             T dlg = null;
             Assert(Wait(() => (dlg = Do(() => Application.OpenForms.OfType<T>().FirstOrDefault())) != null), typeof(T).Name + " not opened");
             if (firstBox != null) WaitBox(firstBox);
@@ -157,14 +171,15 @@ namespace ReaderLib.Net.Tests
             if (!ok) throw new Exception(message);
         }
 
-        /// <summary>Ends the UI loop if the test left it running, so the next test can listen.</summary>
+        /// <summary>Closes the search form and its dialog if the test left them open.</summary>
         public void Dispose()
         {
-            if (mThread.IsAlive)
+            if (!mClosed)
             {
-                try { Main.BeginInvoke((MethodInvoker)Application.ExitThread); } catch { }
+                Do(() => { foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) form.DialogResult = DialogResult.Cancel; });
+                Wait(() => Do(() => !Application.OpenForms.Cast<Form>().Any(f => f.Modal)), 3000);
+                Do(() => { if (!mClosed) Main.Close(); });
             }
-            mThread.Join(10000);
         }
     }
 }
