@@ -129,7 +129,7 @@ namespace ReaderLib.Control
 
         public void ShowStatus(System.Drawing.Color color, string msg, float size = 12f)
         {
-            lblStatus.Font = new System.Drawing.Font(this.Font.FontFamily, size);
+            if (lblStatus.Font.Size != size) lblStatus.Font = new System.Drawing.Font(this.Font.FontFamily, size);
             lblStatus.Text = msg;
             lblStatus.ForeColor = color;
         }
@@ -182,8 +182,8 @@ namespace ReaderLib.Control
             item.SubItems.Add(standbyepc);
             item.SubItems.Add("");
             item.SubItems.Add("");
-            // The EPC cell's Tag holds the access password of the written tag.
-            // CheckCurrentTag_Repeat compares against it, so it must never be null.
+            // The EPC cell's Tag holds the access password of the written tag. Rows loaded by
+            // import have none (null), and CheckCurrentTag_Repeat then matches them without it.
             item.SubItems[cEPC.Index].Tag = "";//存储原Access密码，用于写Access标识的标签
             item.SubItems.Add("");
             item.SubItems.Add("");
@@ -376,7 +376,7 @@ namespace ReaderLib.Control
         /// <param name="index">主键索引</param>
         /// <param name="justExport">不管文件中是否已存在记录,一律导出</param>
         /// <param name="isMassage">是否显示信息提示框</param>
-        /// <returns>新增标签记录的条数</returns>
+        /// <returns>新增标签记录的条数,文件无法读取时为-1且不写入</returns>
         public static int ExportTxt(Dictionary<string, string> newEtagDictionary, string savePath = null, int index = 0, bool justExport = false, bool isMassage = false)
         {
             int recordCount = 0;
@@ -386,6 +386,8 @@ namespace ReaderLib.Control
             if (!justExport)
             {
                 etagDictionary = ImportTxt(savePath, index, isMassage);
+                // A file that cannot be read is left as it is, so its records are not lost.
+                if (etagDictionary == null) return -1;
             }
             recordCount = 0;
             int changedCount = 0;
@@ -566,7 +568,7 @@ namespace ReaderLib.Control
                         newEtagDictionary.Add(item.SubItems[0].Text, items);
                     }
                 }
-                ExportTxt(newEtagDictionary, savePath, KeyIndex, justExport, true);
+                if (ExportTxt(newEtagDictionary, savePath, KeyIndex, justExport, true) < 0) return;
                 // After export the list is cleared and export disabled. The export button's
                 // enabled state is the "unsaved data" flag that Clear checks.
                 btnExport.Enabled = false;
@@ -986,11 +988,11 @@ namespace ReaderLib.Control
                 {
                     break;
                 }
-                // A repeat needs PC, EPC, stored access password (kept in the EPC cell's Tag) and
-                // TID to all match the logged row.
+                // A repeat needs PC, EPC, stored access password (kept in the EPC cell's Tag, null
+                // for imported rows) and TID to all match the logged row.
                 if (currentTag.pc == item.SubItems[cPC.Index].Text
                     && currentTag.epc == item.SubItems[cEPC.Index].Text
-                    && currentTag.access == item.SubItems[cEPC.Index].Tag.ToString()
+                    && (item.SubItems[cEPC.Index].Tag == null || currentTag.access == item.SubItems[cEPC.Index].Tag.ToString())
                     && currentTag.tid == item.SubItems[cTID.Index].Text)
                 {
                     item.SubItems[cCOUNT.Index].Text = (Convert.ToInt32(item.SubItems[cCOUNT.Index].Text) + 1).ToString();

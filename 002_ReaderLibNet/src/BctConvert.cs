@@ -49,10 +49,8 @@ namespace ReaderLib.Net {
             byte[] data = new byte[datasize];
             IntPtr buffer = Marshal.AllocHGlobal(datasize);
             try {
-                // fDeleteOld true frees whatever the block is thought to hold; the block is
-                // freshly allocated, so this relies on T having no reference fields that need
-                // freeing.
-                Marshal.StructureToPtr(packet, buffer, true);
+                // The block is freshly allocated and holds nothing to free, so fDeleteOld is false.
+                Marshal.StructureToPtr(packet, buffer, false);
                 Marshal.Copy(buffer, data, 0, datasize);
             } finally {
                 Marshal.FreeHGlobal(buffer);
@@ -183,7 +181,7 @@ namespace ReaderLib.Net {
         }
 
         public static bool IsIPv4(string input) {
-            string pattern = @"(25[0-5]|2[0-4]\d|[0-1]\d{2}|[1-9]?\d)\.(25[0-5]|2[0-4]\d|[0-1]\d{2}|[1-9]?\d)\.(25[0-5]|2[0-4]\d|[0-1]\d{2}|[1-9]?\d)\.(25[0-5]|2[0-4]\d|[0-1]\d{2}|[1-9]?\d)$";
+            string pattern = @"^(25[0-5]|2[0-4]\d|[0-1]\d{2}|[1-9]?\d)\.(25[0-5]|2[0-4]\d|[0-1]\d{2}|[1-9]?\d)\.(25[0-5]|2[0-4]\d|[0-1]\d{2}|[1-9]?\d)\.(25[0-5]|2[0-4]\d|[0-1]\d{2}|[1-9]?\d)$";
             System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(pattern);
             return regex.IsMatch(input);
         }

@@ -29,7 +29,7 @@ namespace ReaderLib.Net {
         private static extern bool InternetGetConnectedState(out int connectionDescription, int reservedValue);
 
         public static bool IsIPv4(string input) {
-            string pattern = @"(25[0-5]|2[0-4]\d|[0-1]\d{2}|[1-9]?\d)\.(25[0-5]|2[0-4]\d|[0-1]\d{2}|[1-9]?\d)\.(25[0-5]|2[0-4]\d|[0-1]\d{2}|[1-9]?\d)\.(25[0-5]|2[0-4]\d|[0-1]\d{2}|[1-9]?\d)$";
+            string pattern = @"^(25[0-5]|2[0-4]\d|[0-1]\d{2}|[1-9]?\d)\.(25[0-5]|2[0-4]\d|[0-1]\d{2}|[1-9]?\d)\.(25[0-5]|2[0-4]\d|[0-1]\d{2}|[1-9]?\d)\.(25[0-5]|2[0-4]\d|[0-1]\d{2}|[1-9]?\d)$";
             System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(pattern);
             return regex.IsMatch(input);
         }
@@ -78,6 +78,7 @@ namespace ReaderLib.Net {
             } catch (Exception e) {
                 Console.WriteLine(e.ToString());
             }
+            p.Dispose();
 
             return IPS;
         }

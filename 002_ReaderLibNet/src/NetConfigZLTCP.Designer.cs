@@ -275,7 +275,7 @@ namespace ReaderLib.Net
             0,
             0});
             this.nudReconnection.Minimum = new decimal(new int[] {
-            1,
+            0,
             0,
             0,
             0});
@@ -297,7 +297,7 @@ namespace ReaderLib.Net
             0,
             0});
             this.nudDelayReset.Minimum = new decimal(new int[] {
-            1,
+            0,
             0,
             0,
             0});

@@ -369,8 +369,7 @@ namespace ReaderLib.Net
             this.cmbStop.SelectedIndex = para.StopBits & 0x01;
             // Only bit 0 of Func_EN is the auto-reset flag: 0 is Disabled, 1 is Enabled.
             this.cmbAutoReset.SelectedIndex = para.Func_EN & 0x01;
-            // The NumericUpDown range is 1..255. A device value of 0 falls outside it and makes
-            // the Value setter throw.
+            // The NumericUpDown range is 0..255, so every byte the device reports can be shown.
             this.nudDelayReset.Value = para.KeepAlive;
             this.nudReconnection.Value = para.ReconTime;
             this.txtHttpPort.Text = BctConvert.BytesToPort(para.WebPort, 0, false).ToString();
@@ -402,23 +401,23 @@ namespace ReaderLib.Net
                 para.LocalNetMask = BctConvert.IPToBytes(txtNetMask.Text.Trim(), false);
             }
 
-            // DeviceName holds 6 bytes, and txtDevName.MaxLength is also 6. CopyTo throws if the
-            // encoded name is longer than the buffer.
+            // DeviceName holds 6 bytes, and txtDevName.MaxLength is 6 characters. An encoded name
+            // longer than the buffer is cut to its first 6 bytes.
             byte[] bytes = Encoding.Default.GetBytes(txtDevName.Text);
             if (para.DeviceName == null) para.DeviceName = new byte[6];
             // The buffer is cleared first so a shorter name leaves no bytes from the old one. For
             // example, "AB" is stored as 'A','B' followed by four zero bytes.
             Array.Clear(para.DeviceName, 0, para.DeviceName.Length);
-            bytes.CopyTo(para.DeviceName, 0);
+            Array.Copy(bytes, para.DeviceName, Math.Min(bytes.Length, para.DeviceName.Length));
 
             para.LocalPort = BctConvert.PortToBytes(txtPort.Text.Trim(), false);
             para.RemotePort = BctConvert.PortToBytes(txtRemotePort.Text.Trim(), false);
             byte[] tmpBytes = Encoding.Default.GetBytes(txtRemoteIP.Text.Trim());
             if (para.RemoteString == null)
                 para.RemoteString = new byte[30];
-            // The same clear-then-copy rule applies to the 30-byte RemoteString.
+            // The same clear-then-copy rule, and the same cut, apply to the 30-byte RemoteString.
             Array.Clear(para.RemoteString, 0, para.RemoteString.Length);
-            tmpBytes.CopyTo(para.RemoteString, 0);
+            Array.Copy(tmpBytes, para.RemoteString, Math.Min(tmpBytes.Length, para.RemoteString.Length));
 
             para.WorkMode = (byte)cmbServType.SelectedIndex;
             para.APPPro = (byte)cmbModbus.SelectedIndex;
@@ -446,7 +445,7 @@ namespace ReaderLib.Net
             {
                 para.Func_EN &= 0xFE;
             }
-            // Both NumericUpDowns are limited to 1..255, so the byte casts cannot overflow.
+            // Both NumericUpDowns are limited to 0..255, so the byte casts cannot overflow.
             para.ReconTime = (byte)nudReconnection.Value;
             para.KeepAlive = (byte)nudDelayReset.Value;
             para.WebPort = BctConvert.PortToBytes(txtHttpPort.Text.Trim(), false);
@@ -507,10 +506,18 @@ namespace ReaderLib.Net
         private void btnSetInfo_Click(object sender, EventArgs e)
         {
             int ret = 0;
-            // Set sends the same write as Save but does not check the result.
+            // Set sends the same write as Save and checks its result the same way, but keeps the
+            // form open.
             SetNDevParam(ref this.netTran.ParamPub);
             ret = netTran.SaveParam(mBctParam);
-            MessageBox.Show("Set All Parameters ok!", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            if (ret > 0)
+            {
+                MessageBox.Show("Set All Parameters ok!", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            else
+            {
+                MessageBox.Show("Set Error!", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void btnDefInfo_Click(object sender, EventArgs e)

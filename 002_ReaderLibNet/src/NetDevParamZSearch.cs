@@ -58,7 +58,7 @@ namespace ReaderLib.Net
             str += Environment.NewLine;
             i += 3;
 
-            if (userParam[i] == 0) return str;
+            if (!(i < userParam.Length) || userParam[i] == 0) return str;
             str += "heat: ";
             do
             {

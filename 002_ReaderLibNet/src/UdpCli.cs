@@ -38,7 +38,7 @@ namespace ReaderLib.Net
 
         /// <summary>
         /// When null, Start binds to LocalPort on all interfaces; when set, Start binds to exactly
-        /// this address and port.
+        /// this address and port. Start(localport) clears it.
         /// </summary>
         public IPEndPoint LocalEP = null;
         public IPEndPoint BroadcastEP = null;
@@ -120,6 +120,7 @@ namespace ReaderLib.Net
         public void Start(int localport)
         {
             LocalPort = localport;
+            LocalEP = null;
             Start();
         }
 
@@ -149,7 +150,8 @@ namespace ReaderLib.Net
 
         /// <summary>
         /// Only sets the flags and closes the socket; it does not join the receive thread, which
-        /// exits on its next pass after seeing _exit.
+        /// exits on its next pass after seeing _exit, or, when Start has already run again, after
+        /// seeing that a new thread has taken its place.
         /// </summary>
         public void Close()
         {
@@ -170,7 +172,7 @@ namespace ReaderLib.Net
 
         /// <summary>
         /// Polls every 10 ms. A Receive that throws after the socket is closed is reported, then
-        /// the loop exits because _exit is set.
+        /// the loop exits because _exit is set or a new thread has replaced this one.
         /// </summary>
         private void GetUDPData()
         {
@@ -205,13 +207,13 @@ namespace ReaderLib.Net
                             }
                         }
                     }
-                    if (_exit)
+                    if (_exit || mThread != Thread.CurrentThread)
                         return;
                 }
                 catch (Exception ex)
                 {
                     UdpEvent?.Invoke(this, new UdpEventArgs(NetState.ExceptionDis, "Recv:" + ex.ToString()));
-                    if (_exit)
+                    if (_exit || mThread != Thread.CurrentThread)
                         return;
                 }
                 Thread.Sleep(10);

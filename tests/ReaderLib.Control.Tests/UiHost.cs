@@ -128,10 +128,11 @@ namespace ReaderLib.Control.Tests
                 }
                 else if (!mAnswered.Contains(form))
                 {
-                    // Clicked later: a box the click opens must find this timer free.
+                    // Clicked later: a box the click opens must find this timer free. The dialog is
+                    // answered again the next time it opens.
                     mAnswered.Add(form);
                     ((ComboBox)Private(owner, "fileNameComboBox")).Text = FileName;
-                    form.BeginInvoke((MethodInvoker)((Button)Private(owner, "openSaveButton")).PerformClick);
+                    form.BeginInvoke((MethodInvoker)(() => { ((Button)Private(owner, "openSaveButton")).PerformClick(); mAnswered.Remove(form); }));
                 }
             }
         }

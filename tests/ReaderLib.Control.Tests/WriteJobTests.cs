@@ -79,6 +79,25 @@ namespace ReaderLib.Control.Tests
         }
 
         [Fact]
+        public void C2_ReimportedWrittenRowsAreCountedNotWrittenAgain()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllLines(file, new[] { "0A0B,3000,E20000000000000000000001,E28011602000000000100001,1,", "0C0D" });
+            ReaderStandIn reader = new ReaderStandIn(1, 0, "5AA5", 30);
+            UiHost.Run(reader, host =>
+            {
+                host.Find<ComboBox>("cmbWriteType").SelectedIndex = 2;
+                host.FileName = file;
+                host.Click("btnImport");
+                host.Click("btnStart");
+                Assert.True(host.Wait(() => Cell(host, 0, 5) == "2"));
+                host.Click("btnStop");
+                Assert.Equal("Is written,please change tag!", host.Status);
+                Assert.DoesNotContain(reader.Received, p => p.Code == 0x23);
+            });
+        }
+
+        [Fact]
         public void C3_CopyTidWritesTheTidAsEpcAndClearForgetsTheList()
         {
             ReaderStandIn reader = new ReaderStandIn(1, 0, "5AA5", 30);
@@ -210,12 +229,18 @@ namespace ReaderLib.Control.Tests
         {
             string file = Path.GetTempFileName();
             File.WriteAllLines(file, new[] { "010203040506070809101112,old,", "FFFF,3000,FFFF,,1," });
+            string bad = Path.GetTempFileName();
+            File.WriteAllLines(bad, new[] { "AA,1,", "AA,2," });
             ReaderStandIn reader = new ReaderStandIn(2, 0, "5AA5", 30);
             UiHost.Run(reader, host =>
             {
                 host.Click("btnStart");
                 Assert.True(host.Wait(() => Done(host, reader, 2)));
                 host.Click("btnStop");
+                host.FileName = bad;
+                host.Click("btnExport");
+                Assert.StartsWith("HEX file error in Line 1", host.Boxes.Last());
+                Assert.Equal(2, host.List.Items.Count);
                 host.FileName = file;
                 host.Click("btnExport");
                 Assert.Equal("导出成功,新增记录 1 条,修改记录 1 条!", host.Boxes.Last());
@@ -227,6 +252,7 @@ namespace ReaderLib.Control.Tests
             Assert.StartsWith("010203040506070809101112,3000,010203040506070809101112,E28011602000000000100001,", lines[0]);
             Assert.Equal("FFFF,3000,FFFF,,1,", lines[1]);
             Assert.StartsWith("010203040506070809101113,", lines[2]);
+            Assert.Equal(new[] { "AA,1,", "AA,2," }, File.ReadAllLines(bad));
         }
 
         [Theory]

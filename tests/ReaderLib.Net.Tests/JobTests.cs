@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using ReaderLib.Net;
@@ -93,6 +94,26 @@ namespace ReaderLib.Net.Tests
                 Assert.Equal("4010", Text(dlg, "txtPort", ui));
                 Assert.Equal(1, ui.Do(() => NetUi.Find<ComboBox>(dlg, "cmbServType").SelectedIndex));
                 Assert.Equal(HostIP, Text(dlg, "txtRemoteIP", ui));
+                // Keep-alive 0, a name longer than its 6 bytes once encoded, and a user block with
+                // a regi record are saved, then read back.
+                ui.Do(() =>
+                {
+                    Array.Copy(new byte[] { 9, 1, 0xAA, 0, 0, 0, 0x52 }, ((NetTranZ)NetUi.Field(dlg, "netTran")).ParamPub.User_Param, 7);
+                    NetUi.Find<NumericUpDown>(dlg, "nudDelayReset").Value = 0;
+                    NetUi.Find<TextBox>(dlg, "txtDevName").Text = "中文名";
+                });
+                ui.Click(dlg, "btnSaveInfo");
+                ui.WaitBox("Save Parameters ok,\r\nif you want to set paramater, you must broadcast again");
+                Assert.True(NetUi.Wait(() => ui.Ended));
+            }
+            using (NetUi ui = new NetUi())
+            {
+                ui.Search();
+                ui.Select("Z");
+                Form dlg = ui.Config<NetConfigZLTCP>();
+                Assert.Equal(0, ui.Do(() => NetUi.Find<NumericUpDown>(dlg, "nudDelayReset").Value));
+                Assert.Contains("regi: 52", Text(dlg, "rtxtUser", ui));
+                Assert.Equal(Encoding.Default.GetString(Encoding.Default.GetBytes("中文名"), 0, 6), Text(dlg, "txtDevName", ui));
                 ui.Do(() => dlg.Close());
             }
         }

@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Text;
+using System.Threading;
 using ReaderLib.Net;
 using Xunit;
 
@@ -13,7 +15,7 @@ namespace ReaderLib.Net.Tests
 {
     /// <summary>
     /// The rules the jobs rest on: the discovery decoders as BctBroadcast runs them, BctConvert's
-    /// conversions and checksums, and UdpCli's own-address filter.
+    /// conversions and checksums, and UdpCli's own-address filter and restart.
     /// </summary>
     public class RuleTests
     {
@@ -197,7 +199,7 @@ namespace ReaderLib.Net.Tests
             Assert.Equal("1BFF", BctConvert.ByteArrayToHexString(new byte[] { 0x0A, 0x1B, 0xFF }, 1, 2));
             Assert.Equal("AB", BctConvert.BytesToAscii(new byte[] { 0x41, 0x42, 0, 0x43 }));
             Assert.Equal("C", BctConvert.BytesToAscii(new byte[] { 0x41, 0, 0x43 }, 2));
-            Assert.Equal(new[] { true, false, true, false }, new[] { "10.0.0.1", "10.0.0", "5e45A2", "5G" }.Select((s, i) => i < 2 ? BctConvert.IsIPv4(s) : BctConvert.IsHex(s)));
+            Assert.Equal(new[] { true, false, false, true, false }, new[] { "10.0.0.1", "10.0.0", "256.0.0.1", "5e45A2", "5G" }.Select((s, i) => i < 3 ? BctConvert.IsIPv4(s) : BctConvert.IsHex(s)));
             Assert.Matches("^5E45A2[0-9A-F]{6}$", BctConvert.GetRandomMac());
             Assert.Equal("192.168.1.255", IPTrans.GetBroadcast("192.168.1.20", "255.255.255.0"));
         }
@@ -251,6 +253,23 @@ namespace ReaderLib.Net.Tests
                 peer.Send(new byte[] { 1 }, 1, to);
                 Assert.True(NetUi.Wait(() => count == 1, 3000));
             }
+            cli.Close();
+        }
+
+        [Fact]
+        public void UdpCliRestartKeepsOneReceiveThreadAndTakesTheNewPort()
+        {
+            UdpCli cli = new UdpCli();
+            cli.Start("127.0.0.1", 0);
+            int threads = Directory.GetDirectories("/proc/self/task").Length;
+            for (int i = 0; i < 20; i++)
+            {
+                cli.Close();
+                cli.Start(0);
+            }
+            Thread.Sleep(200);
+            Assert.InRange(Directory.GetDirectories("/proc/self/task").Length, 0, threads + 5);
+            Assert.Equal(IPAddress.Any, ((IPEndPoint)((UdpClient)NetUi.Field(cli, "mServer")).Client.LocalEndPoint).Address);
             cli.Close();
         }
     }
