@@ -25,9 +25,17 @@ namespace ReaderLib.Net
         /// </summary>
         public static BctParam InputData(BctParam iBctParam, byte[] dat)
         {
+            return InputData(iBctParam, dat, 0x55, BctType.UD_NET);
+        }
+
+        /// <summary>
+        /// The UD reply of either kind: FE, head, 01, then NetDevParamU; type is the kind it gives.
+        /// </summary>
+        internal static BctParam InputData(BctParam iBctParam, byte[] dat, byte head, BctType type)
+        {
             BctParam bctParam = iBctParam;
             bctParam.IsBoardCasted = false;
-            if (dat.Length == 35 && dat[0] == 0xFE && dat[1] == 0x55 && dat[2] == 0x01)
+            if (dat.Length == 35 && dat[0] == 0xFE && dat[1] == head && dat[2] == 0x01)
             {
                 NetDevParamU netDevParam = BctConvert.BytesToStruct<NetDevParamU>(dat, 3);
                 bctParam.IP = BctConvert.BytesToIP(netDevParam.RemAddr);
@@ -35,7 +43,7 @@ namespace ReaderLib.Net
                 bctParam.VER = BctConvert.BytesToIP(netDevParam.FiremwareVer);
                 bctParam.DEV = BctConvert.BytesToAscii(netDevParam.Title, 0);
                 bctParam.IsBoardCasted = true;
-                bctParam.Type = BctType.UD_NET;
+                bctParam.Type = type;
                 return bctParam;
             }
             return iBctParam;

@@ -19,26 +19,12 @@ namespace ReaderLib.Net
     public class NetDevParamWSearch
     {
         /// <summary>
-        /// Accepts only 35-byte packets with header FE 57 01; the struct starts at offset 3.
-        /// RemAddr is the module's IP and FiremwareVer is shown dotted. On no match IsBoardCasted
-        /// stays false.
+        /// Accepts only 35-byte packets with header FE 57 01, read as NetDevParamUSearch reads its
+        /// own.
         /// </summary>
         public static BctParam InputData(BctParam iBctParam, byte[] dat)
         {
-            BctParam bctParam = iBctParam;
-            bctParam.IsBoardCasted = false;
-            if (dat.Length == 35 && dat[0] == 0xFE && dat[1] == 0x57 && dat[2] == 0x01)
-            {
-                NetDevParamU netDevParam = BctConvert.BytesToStruct<NetDevParamU>(dat, 3);
-                bctParam.IP = BctConvert.BytesToIP(netDevParam.RemAddr);
-                bctParam.MAC = BctConvert.ByteArrayToHexString(netDevParam.MacAddr);
-                bctParam.VER = BctConvert.BytesToIP(netDevParam.FiremwareVer);
-                bctParam.DEV = BctConvert.BytesToAscii(netDevParam.Title, 0);
-                bctParam.IsBoardCasted = true;
-                bctParam.Type = BctType.UD_WIFI;
-                return bctParam;
-            }
-            return iBctParam;
+            return NetDevParamUSearch.InputData(iBctParam, dat, 0x57, BctType.UD_WIFI);
         }
     }
 }

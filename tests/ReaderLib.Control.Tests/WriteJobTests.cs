@@ -20,6 +20,15 @@ namespace ReaderLib.Control.Tests
             return host.List.Items.Count == rows && reader.Current == null;
         }
 
+        /// <summary>Import mode, then Import(txt) with a file of these lines.</summary>
+        private static void Import(UiHost host, params string[] lines)
+        {
+            host.FileName = Path.GetTempFileName();
+            File.WriteAllLines(host.FileName, lines);
+            host.Find<ComboBox>("cmbWriteType").SelectedIndex = 2;
+            host.Click("btnImport");
+        }
+
         [Fact]
         public void C1_QuickWriteWritesTheGeneratorCodeLogsItAndStepsTheGenerator()
         {
@@ -43,14 +52,10 @@ namespace ReaderLib.Control.Tests
         [Fact]
         public void C2_ImportWriteFillsEachRowAndStopsWhenNoneIsLeft()
         {
-            string file = Path.GetTempFileName();
-            File.WriteAllLines(file, new[] { "010203040506070809101112", "0a0b0c0d0e0f" });
             ReaderStandIn reader = new ReaderStandIn(3, 0, "5AA5", 30);
             UiHost.Run(reader, host =>
             {
-                host.Find<ComboBox>("cmbWriteType").SelectedIndex = 2;
-                host.FileName = file;
-                host.Click("btnImport");
+                Import(host, "010203040506070809101112", "0a0b0c0d0e0f");
                 Assert.True(host.Find<Button>("btnStart").Visible);
                 host.Click("btnStart");
                 Assert.True(host.Wait(() => host.Find<Button>("btnStart").Enabled));
@@ -65,13 +70,9 @@ namespace ReaderLib.Control.Tests
         [Fact]
         public void C2_ImportMarksBadRowsAndShowsNoStart()
         {
-            string file = Path.GetTempFileName();
-            File.WriteAllLines(file, new[] { "01020304", "0102030G", "010203" });
             UiHost.Run(new ReaderStandIn(1, 0, "5AA5", 30), host =>
             {
-                host.Find<ComboBox>("cmbWriteType").SelectedIndex = 2;
-                host.FileName = file;
-                host.Click("btnImport");
+                Import(host, "01020304", "0102030G", "010203");
                 Assert.Equal(new[] { false, true, true }, host.List.Items.Cast<ListViewItem>().Select(i => i.BackColor == System.Drawing.Color.Red));
                 Assert.StartsWith("Error importing data", host.Status);
                 Assert.False(host.Find<Button>("btnStart").Visible);
@@ -81,14 +82,10 @@ namespace ReaderLib.Control.Tests
         [Fact]
         public void C2_ReimportedWrittenRowsAreCountedNotWrittenAgain()
         {
-            string file = Path.GetTempFileName();
-            File.WriteAllLines(file, new[] { "0A0B,3000,E20000000000000000000001,E28011602000000000100001,1,", "0C0D" });
             ReaderStandIn reader = new ReaderStandIn(1, 0, "5AA5", 30);
             UiHost.Run(reader, host =>
             {
-                host.Find<ComboBox>("cmbWriteType").SelectedIndex = 2;
-                host.FileName = file;
-                host.Click("btnImport");
+                Import(host, "0A0B,3000,E20000000000000000000001,E28011602000000000100001,1,", "0C0D");
                 host.Click("btnStart");
                 Assert.True(host.Wait(() => Cell(host, 0, 5) == "2"));
                 host.Click("btnStop");

@@ -82,9 +82,7 @@ namespace ReaderLib.Net.Tests
                     NetUi.Find<TextBox>(dlg, "txtPort").Text = "4010";
                     NetUi.Find<TextBox>(dlg, "txtRemoteIP").Text = HostIP;
                 });
-                ui.Click(dlg, "btnSaveInfo");
-                ui.WaitBox("Save Parameters ok,\r\nif you want to set paramater, you must broadcast again");
-                Assert.True(NetUi.Wait(() => ui.Ended));
+                ui.SaveAndEnd(dlg);
             }
             using (NetUi ui = new NetUi())
             {
@@ -102,9 +100,7 @@ namespace ReaderLib.Net.Tests
                     NetUi.Find<NumericUpDown>(dlg, "nudDelayReset").Value = 0;
                     NetUi.Find<TextBox>(dlg, "txtDevName").Text = "中文名";
                 });
-                ui.Click(dlg, "btnSaveInfo");
-                ui.WaitBox("Save Parameters ok,\r\nif you want to set paramater, you must broadcast again");
-                Assert.True(NetUi.Wait(() => ui.Ended));
+                ui.SaveAndEnd(dlg);
             }
             using (NetUi ui = new NetUi())
             {
@@ -142,9 +138,7 @@ namespace ReaderLib.Net.Tests
                     NetUi.Find<TextBox>(dlg, "txtDevName").Text = "CHNEW";
                 });
                 Assert.False(ui.Do(() => NetUi.Find<TextBox>(dlg, "txtPort").Enabled));
-                ui.Click(dlg, "btnSaveInfo");
-                ui.WaitBox("Save Parameters ok,\r\nif you want to set paramater, you must broadcast again");
-                Assert.True(NetUi.Wait(() => ui.Ended));
+                ui.SaveAndEnd(dlg);
             }
             using (NetUi ui = new NetUi())
             {

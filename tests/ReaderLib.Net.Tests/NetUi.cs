@@ -134,6 +134,14 @@ namespace ReaderLib.Net.Tests
             return dlg;
         }
 
+        /// <summary>Save&amp;Reboot: its box, then the search form closes with the dialog.</summary>
+        public void SaveAndEnd(Form dlg)
+        {
+            Click(dlg, "btnSaveInfo");
+            WaitBox("Save Parameters ok,\r\nif you want to set paramater, you must broadcast again");
+            Assert(Wait(() => Ended), "the search form did not close");
+        }
+
         /// <summary>Clicks a button of the dialog; the boxes it opens are answered.</summary>
         public void Click(Form dlg, string button)
         {
