@@ -214,8 +214,6 @@ namespace ReaderLib.Control
         private bool CheckImportTags()
         {
             bool bError = false;
-            // Only the last valid length is kept; it is not used to compare rows.
-            int OldEpcLength = 12;
             foreach (ListViewItem item in listViewEPC.Items)
             {
                 string oldEpc = item.SubItems[cOLDEPC.Index].Text;
@@ -226,10 +224,9 @@ namespace ReaderLib.Control
                 }
                 else
                 {
-                    OldEpcLength = oldEpc.Length;
                     // Codes must be hex with a length that is a multiple of 4 chars, that is,
                     // whole 16-bit words. For example, 24 chars pass and 22 fail.
-                    if (OldEpcLength % 4 != 0)
+                    if (oldEpc.Length % 4 != 0)
                     {
                         item.BackColor = System.Drawing.Color.Red;
                         bError = true;
@@ -331,19 +328,18 @@ namespace ReaderLib.Control
             // A null path returns null. When isMassage is true, the user is also told.
             if (loadPath == null)
             {
-                etagDictionary = null; if (isMassage) MessageBox.Show("file error", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return etagDictionary;
+                if (isMassage) MessageBox.Show("file error", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return null;
             }
-            string filePath = loadPath;
             // A missing folder or file is created, so a new path yields an empty dictionary rather
             // than null.
-            if (!System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(filePath)))
-                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(filePath));
-            if (!System.IO.File.Exists(filePath))
+            if (!System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(loadPath)))
+                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(loadPath));
+            if (!System.IO.File.Exists(loadPath))
             {
-                using (System.IO.File.Create(filePath)) { }//若不存在，则创建文件
+                using (System.IO.File.Create(loadPath)) { }//若不存在，则创建文件
             }
-            using (System.IO.StreamReader sr = new System.IO.StreamReader(filePath))
+            using (System.IO.StreamReader sr = new System.IO.StreamReader(loadPath))
             {
                 int index_line = 0;
                 try
@@ -389,7 +385,6 @@ namespace ReaderLib.Control
                 // A file that cannot be read is left as it is, so its records are not lost.
                 if (etagDictionary == null) return -1;
             }
-            recordCount = 0;
             int changedCount = 0;
             // With no existing records the file is simply overwritten with the new ones.
             if (etagDictionary == null || etagDictionary.Count == 0)
@@ -428,7 +423,7 @@ namespace ReaderLib.Control
                 }
                 catch (Exception ex)
                 {
-                    System.Windows.Forms.MessageBox.Show(ex.ToString());
+                    MessageBox.Show(ex.ToString());
                 }
                 try
                 {
@@ -448,7 +443,7 @@ namespace ReaderLib.Control
                 }
                 catch (Exception ex)
                 {
-                    System.Windows.Forms.MessageBox.Show(ex.ToString());
+                    MessageBox.Show(ex.ToString());
                 }
                 // The whole merged set is written back, overwriting the file.
                 using (System.IO.StreamWriter sw = new System.IO.StreamWriter(savePath, false))
@@ -479,7 +474,7 @@ namespace ReaderLib.Control
                 string[] items;
                 if (openFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    string loadPath = openFileDialog.FileName.ToString();
+                    string loadPath = openFileDialog.FileName;
                     etagDictionary = ImportTxt(loadPath, KeyIndex, false);//以第index项为键值导入文件列
                 }
                 if (etagDictionary == null)
@@ -493,7 +488,6 @@ namespace ReaderLib.Control
                     ListViewItem item = new ListViewItem((listViewEPC.Items.Count + 1).ToString());
                     int index = 0;
                     int MAX_ITEM_SIZE = listViewEPC.Columns.Count - 1;
-                    index = 0;
                     // Fields beyond the columns after the number column are dropped, and missing
                     // ones are filled with "". Every row therefore has the full set of cells.
                     for (; index < (items.Length > MAX_ITEM_SIZE ? MAX_ITEM_SIZE : items.Length); index++)
@@ -537,7 +531,7 @@ namespace ReaderLib.Control
         {
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                string savePath = saveFileDialog.FileName.ToString();
+                string savePath = saveFileDialog.FileName;
                 Dictionary<string, string> newEtagDictionary = new Dictionary<string, string>();
                 bool justExport = false;
                 try
@@ -1490,7 +1484,7 @@ namespace ReaderLib.Control
             //若选择U9锁
             else if (autoWriteType.CheckAdditional(AutoWriteType.ChooseOtherOption.ChooseU9Lock))
             {
-                AutNon_WriteProc_U9Lock();
+                AutoNon_WriteProc_U9Lock();
             }
             //若啥都没选
             else
@@ -1720,7 +1714,7 @@ namespace ReaderLib.Control
         /// <summary>
         /// 非导入直接获取标签数据写入方式自动写 U9锁
         /// </summary>
-        private void AutNon_WriteProc_U9Lock()
+        private void AutoNon_WriteProc_U9Lock()
         {
 
         }
