@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using ReaderLib.Control.Components;
 using ReaderLib.Tag;
 
 namespace ReaderLib.Control.AutoWrite
@@ -27,7 +28,6 @@ namespace ReaderLib.Control.AutoWrite
         }
         public void ChangeLanguage()
         {
-            int a = 0;
             lblCardCode.Text = GetLanguageString("EPC data(hex):", "16进制EPC号码:");
             lblTagChangePC.Text = GetLanguageString("EPC Length:", "EPC长度:");
             lblAddType.Text = GetLanguageString("Incremented mode:", "选择数据的递增方式:");
@@ -35,7 +35,7 @@ namespace ReaderLib.Control.AutoWrite
             lblTagOut.Text = GetLanguageString("Select location:", "选择数据的位置:");
             // Rebuilding the items clears the selection, so the old index is restored. If it
             // cannot be set, mode 1 is used.
-            a = cmbAddType.SelectedIndex;
+            int oldIndex = cmbAddType.SelectedIndex;
             cmbAddType.Items.Clear();
             cmbAddType.Items.Add(GetLanguageString("Stop", "停用"));
             cmbAddType.Items.Add(GetLanguageString("Auto increment", "自动递增"));
@@ -44,7 +44,7 @@ namespace ReaderLib.Control.AutoWrite
             cmbAddType.Items.Add(GetLanguageString("Decremented in decimal", "按10进制递减"));
             try
             {
-                cmbAddType.SelectedIndex = a;
+                cmbAddType.SelectedIndex = oldIndex;
             }
             catch
             {
@@ -89,7 +89,7 @@ namespace ReaderLib.Control.AutoWrite
             // hidden later.
             for (int i = 0; i < 60; i++)
             {
-                ReaderLib.Control.Components.FormatTextBox ftb = new ReaderLib.Control.Components.FormatTextBox();
+                FormatTextBox ftb = new FormatTextBox();
                 ftb.Width = 30;
                 // Tag holds the byte index that the handlers use to find this box's place in the
                 // mask.
@@ -101,7 +101,7 @@ namespace ReaderLib.Control.AutoWrite
                 ftb.TextAlign = HorizontalAlignment.Center;
                 ftb.KeyUp += Ftb_KeyUp;
                 ftb.TextChanged += Ftb_TextChanged;
-                ftb.Font = new System.Drawing.Font(new System.Drawing.FontFamily("微软雅黑"), 12.5F, System.Drawing.FontStyle.Bold);
+                ftb.Font = new Font(new FontFamily("微软雅黑"), 12.5F, FontStyle.Bold);
                 flpnlTagValue.Controls.Add(ftb);
             }
         }
@@ -111,8 +111,7 @@ namespace ReaderLib.Control.AutoWrite
             // class. The flag makes those handlers return instead of recursing or rewriting the
             // mask.
             mIsChange = true;
-            int index = 0;
-            index = cmbStart.SelectedIndex;
+            int index = cmbStart.SelectedIndex;
             cmbStart.Items.Clear();
             // Offers start positions 1 to len - 2, so the three-byte field always fits. With 12
             // bytes the items run 1 to 10; index 9 marks bytes 9 to 11.
@@ -145,9 +144,9 @@ namespace ReaderLib.Control.AutoWrite
             }
             foreach (System.Windows.Forms.Control c in flpnlTagValue.Controls)
             {
-                if (c is ReaderLib.Control.Components.FormatTextBox)
+                if (c is FormatTextBox)
                 {
-                    ReaderLib.Control.Components.FormatTextBox itemFtb = (ReaderLib.Control.Components.FormatTextBox)c;
+                    FormatTextBox itemFtb = (FormatTextBox)c;
                     int tag = Convert.ToInt32(itemFtb.Tag);
                     if (tag >= mTagStart && tag <= mTagStart + 2)
                     {
@@ -199,31 +198,30 @@ namespace ReaderLib.Control.AutoWrite
         {
             if (mIsChange)
                 return;
-            int index = Convert.ToInt32(((ReaderLib.Control.Components.FormatTextBox)sender).Tag);
+            int index = Convert.ToInt32(((FormatTextBox)sender).Tag);
             // The byte at this box's index is replaced with the box text and the whole mask is
             // upper-cased.
             string pre = mAllTagMask.Substring(0, index*2);
-            string cur = mAllTagMask.Substring(index*2, 2);
             string last = mAllTagMask.Substring(index*2 + 2);
-            mAllTagMask = (pre + ((ReaderLib.Control.Components.FormatTextBox)sender).Text + last).ToUpper();
+            mAllTagMask = (pre + ((FormatTextBox)sender).Text + last).ToUpper();
         }
         private void Ftb_KeyUp(object sender, KeyEventArgs e)
         {
-            int index = Convert.ToInt32(((ReaderLib.Control.Components.FormatTextBox)sender).Tag);
+            int index = Convert.ToInt32(((FormatTextBox)sender).Tag);
             // IsPrevOrNext 1 moves focus to the previous box on its second digit, and 2 moves to
             // the next box on its first digit.
-            int right = Convert.ToInt32(((ReaderLib.Control.Components.FormatTextBox)sender).IsPrevOrNext);
-            Console.WriteLine(right);
+            int prevOrNext = ((FormatTextBox)sender).IsPrevOrNext;
+            Console.WriteLine(prevOrNext);
 
-            if (right == 1)
+            if (prevOrNext == 1)
             {
                 if (index > 0)
                 {
                     foreach (System.Windows.Forms.Control c in flpnlTagValue.Controls)
                     {
-                        if (c is ReaderLib.Control.Components.FormatTextBox)
+                        if (c is FormatTextBox)
                         {
-                            ReaderLib.Control.Components.FormatTextBox itemFtb = (ReaderLib.Control.Components.FormatTextBox)c;
+                            FormatTextBox itemFtb = (FormatTextBox)c;
                             int tag = Convert.ToInt32(itemFtb.Tag);
                             if (index - 1 == tag)
                             {
@@ -235,15 +233,15 @@ namespace ReaderLib.Control.AutoWrite
                     }
                 }
             }
-            if (right == 2)
+            if (prevOrNext == 2)
             {
                 if (index < mAllTagMask.Length / 2 - 1)
                 {
                     foreach (System.Windows.Forms.Control c in flpnlTagValue.Controls)
                     {
-                        if (c is ReaderLib.Control.Components.FormatTextBox)
+                        if (c is FormatTextBox)
                         {
-                            ReaderLib.Control.Components.FormatTextBox itemFtb = (ReaderLib.Control.Components.FormatTextBox)c;
+                            FormatTextBox itemFtb = (FormatTextBox)c;
                             int tag = Convert.ToInt32(itemFtb.Tag);
                             if (index + 1 == tag)
                             {
@@ -256,9 +254,9 @@ namespace ReaderLib.Control.AutoWrite
                 }
             }
             // Reset so a later key-up in the same box does not move focus again.
-            if (right != 0)
+            if (prevOrNext != 0)
             {
-                ((ReaderLib.Control.Components.FormatTextBox)sender).IsPrevOrNext = 0;
+                ((FormatTextBox)sender).IsPrevOrNext = 0;
             }
         }
 
@@ -301,13 +299,11 @@ namespace ReaderLib.Control.AutoWrite
                 if (cmbAddType.SelectedIndex == 1 || cmbAddType.SelectedIndex == 2)
                 {
                     byte[] arr = TagInfo.HexStringToByteArray(cur);
-                    int last1 = 0;
                     // Adds one with carry from the last byte: 0000FF becomes 000100 and FFFFFF
                     // wraps to 000000.
                     for (int j = arr.Length - 1; j >= 0; j--)
                     {
-                        last1 = arr[j];
-                        if (last1 + 1 == 256)
+                        if (arr[j] + 1 == 256)
                         {
                             arr[j] = 0;
                         }
@@ -353,12 +349,10 @@ namespace ReaderLib.Control.AutoWrite
                 if (cmbAddType.SelectedIndex == 1 || cmbAddType.SelectedIndex == 2)
                 {
                     byte[] arr = TagInfo.HexStringToByteArray(cur);
-                    int last1 = 0;
                     // Subtracts one with borrow: 000100 becomes 0000FF and 000000 wraps to FFFFFF.
                     for (int j = arr.Length - 1; j >= 0; j--)
                     {
-                        last1 = arr[j];
-                        if (last1 == 0)
+                        if (arr[j] == 0)
                         {
                             arr[j] = 255;
                         }
