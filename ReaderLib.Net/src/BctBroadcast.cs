@@ -82,8 +82,7 @@ namespace ReaderLib.Net {
             for (int i = 0; i < BctParamArray.Count; i++) {
                 if (BctParamArray[i].Match(ip, mac)) return BctParamArray[i];
             }
-            BctParam param = new BctParam();
-            return param;
+            return new BctParam();
         }
 
         /// <summary>

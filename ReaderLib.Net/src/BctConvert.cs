@@ -170,12 +170,12 @@ namespace ReaderLib.Net {
         /// </summary>
         public static string GetRandomMac() {
             Random Rnd = new Random();
-            int num = Rnd.Next(0x00ffff, 0xffffff);
-            byte[] array = new byte[3];
-            array[0] = (byte)(num >> 16);
-            array[1] = (byte)(num >> 8);
-            array[2] = (byte)num;
-            string tmp = BctConvert.ByteArrayToHexString(array);
+            int suffix = Rnd.Next(0x00ffff, 0xffffff);
+            byte[] suffixBytes = new byte[3];
+            suffixBytes[0] = (byte)(suffix >> 16);
+            suffixBytes[1] = (byte)(suffix >> 8);
+            suffixBytes[2] = (byte)suffix;
+            string tmp = BctConvert.ByteArrayToHexString(suffixBytes);
 
             return "5E45A2" + tmp.Replace(" ", "");
         }

@@ -112,15 +112,15 @@ namespace ReaderLib.Net {
         }
 
         public static bool PortIsAvailable(int port) {
-            bool flag = true;
+            bool available = true;
             System.Collections.IList pList = PortIsUsed();
             foreach (int porta in pList) {
                 if (porta == port) {
-                    flag = false;
+                    available = false;
                     break;
                 }
             }
-            return flag;
+            return available;
         }
 
         /// <summary>
@@ -132,7 +132,6 @@ namespace ReaderLib.Net {
             int MAX_PORT = 60000;
             int BEGIN_PORT = 5000;
             int port = (startPort < BEGIN_PORT) ? BEGIN_PORT : startPort;
-            System.Collections.IList pList = PortIsUsed();
             for (int i = port; i < MAX_PORT; i++) {
                 if (PortIsAvailable(i))
                     return i;

@@ -101,7 +101,7 @@ namespace ReaderLib.Net
                     : ((NetConfigPub.Language == 2) ? buttonText3 : buttonText1);
                 // Each block is wrapped in try so that a short array stops only that block; later
                 // blocks still update.
-                int i = 0, j = 0;
+                int j = 0;
 
                 this.btnGetInfo.Text = buttonText[j++];
                 this.btnSetInfo.Text = buttonText[j++];
@@ -214,7 +214,7 @@ namespace ReaderLib.Net
                 string[] labelText =
                     (NetConfigPub.Language == 1) ? labelText2
                     : ((NetConfigPub.Language == 2) ? labelText3 : labelText1);
-                int i = 0, j = 0;
+                int j = 0;
 
                 this.grbComport.Text = labelText[j++];
                 this.chkIsShowComport.Text = labelText[j++];
@@ -268,7 +268,7 @@ namespace ReaderLib.Net
         {
             cmbDhcpMode.Enabled = true;
 
-            cmbDhcpMode.SelectedIndex = (int)para_hw.DHCP;
+            cmbDhcpMode.SelectedIndex = para_hw.DHCP;
             txtIP.Text = (cmbDhcpMode.SelectedIndex == 0) ? BctConvert.BytesToIP(para_hw.LocalIP, 0, false) : "";
             txtGateWay.Text = (cmbDhcpMode.SelectedIndex == 0) ? BctConvert.BytesToIP(para_hw.LocalGateWay, 0, false) : "";
             txtNetMask.Text = (cmbDhcpMode.SelectedIndex == 0) ? BctConvert.BytesToIP(para_hw.LocalNetMask, 0, false) : "";
@@ -284,7 +284,7 @@ namespace ReaderLib.Net
                 txtDevName.Text = BctConvert.BytesToAscii(para_hw.Modulename, 0);
             }           
 
-            chkRandSportFlag.Checked = (para_port.RandSportFlag == 0) ? false : true;
+            chkRandSportFlag.Checked = para_port.RandSportFlag != 0;
             txtPort.Text = BctConvert.BytesToPort(para_port.NetPort, 0, true).ToString();
             txtRemotePort.Text = BctConvert.BytesToPort(para_port.DesPort, 0, true).ToString();
             if (para_port.DNSFlag == 1)
@@ -295,7 +295,7 @@ namespace ReaderLib.Net
             {
                 txtRemoteIP.Text = BctConvert.BytesToIP(para_port.DesIP, 0, false);
             }
-            cmbServType.SelectedIndex = (int)para_port.NetMode;
+            cmbServType.SelectedIndex = para_port.NetMode;
 
             // The baud rate is stored little-endian in four bytes: bytes 00 C2 01 00 give 0 +
             // 194*256 + 1*65536 = 115200. Setting Text on a DropDownList combo only selects an
@@ -307,7 +307,7 @@ namespace ReaderLib.Net
             cmbData.SelectedIndex = para_port.DataSize - 5;
             // The parity byte is used directly as the index into EVEN, ODD, MARK, SPACE, NONE, so
             // the list order must match the device's numbering.
-            cmbParity.SelectedIndex = (int)para_port.Parity;
+            cmbParity.SelectedIndex = para_port.Parity;
             // Stop bits 1 or 2 map to index 0 or 1; any other device value throws here.
             cmbStop.SelectedIndex = para_port.StopBits - 1;
         }
@@ -359,8 +359,8 @@ namespace ReaderLib.Net
 
             // Throws on an empty or non-numeric baud text.
             Int32 intBaud = Convert.ToInt32(cmbBaudRate.Text);
-            // Written low byte first, the reverse of the read in ShowCHDevParam: 57600 becomes E1
-            // 00 00 00... more exactly 0x00E100 gives bytes 00 E1 00 00.
+            // Written low byte first, the reverse of the read in ShowCHDevParam: 57600 (0xE100)
+            // gives bytes 00 E1 00 00.
             para_port.BaudRate[0] = (byte)intBaud;
             para_port.BaudRate[1] = (byte)(intBaud >> 8);
             para_port.BaudRate[2] = (byte)(intBaud >> 16);
@@ -398,8 +398,8 @@ namespace ReaderLib.Net
         }
 
         /// <summary>
-        /// Every action button stays disabled until one read succeeds, so settings are never
-        /// written from fields that were never loaded from the device.
+        /// Each read disables the action buttons and enables them again only when it succeeds, so
+        /// settings are never written from fields that were never loaded from the device.
         /// </summary>
         private void btnGetInfo_Click(object sender, EventArgs e)
         {
@@ -462,7 +462,7 @@ namespace ReaderLib.Net
         {
             // The remote server panel is shown for every mode except index 0, TCP Server,
             // including UDP Server.
-            pnlRemote.Visible = (cmbServType.SelectedIndex > 0);
+            pnlRemote.Visible = (cmbServType.SelectedIndex > (int)ServerType.TCPServer);
             if (cmbServType.SelectedIndex == (int)ServerType.TCPServer || cmbServType.SelectedIndex == (int)ServerType.UDPServer)
             {
                 // Unchecking also fires chkRandSportFlag_CheckedChanged, which enables the local

@@ -18,7 +18,7 @@ namespace ReaderLib.Net
 
             do
             {
-                if (!(i < userParam.Length))
+                if (i >= userParam.Length)
                 {
                     break;
                 }
@@ -46,7 +46,7 @@ namespace ReaderLib.Net
 
             // A non-zero byte after the records starts the "regi" dump, which runs to the end of
             // the array.
-            if (!(i < userParam.Length)) return str;
+            if (i >= userParam.Length) return str;
             if (userParam[i] == 0) return str;
 
             str += "regi: ";
@@ -58,7 +58,7 @@ namespace ReaderLib.Net
             str += Environment.NewLine;
             i += 3;
 
-            if (!(i < userParam.Length) || userParam[i] == 0) return str;
+            if (i >= userParam.Length || userParam[i] == 0) return str;
             str += "heat: ";
             do
             {

@@ -124,7 +124,7 @@ namespace ReaderLib.Net
                 System.Threading.Thread.Sleep(10);
                 Application.DoEvents();
                 i++;
-                if (!(i < (DelayTime / 10))) return 10;
+                if (i >= DelayTime / 10) return 10;
             }
             return IsReceived;
         }

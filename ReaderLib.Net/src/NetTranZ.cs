@@ -110,7 +110,7 @@ namespace ReaderLib.Net
                 // and re-entrant UI events can fire here.
                 Application.DoEvents();
                 i++;
-                if (!(i < (DelayTime / 10))) return 10;
+                if (i >= DelayTime / 10) return 10;
             }
             return IsReceived;
         }
