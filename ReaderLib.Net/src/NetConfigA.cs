@@ -170,7 +170,6 @@ namespace ReaderLib.Net
 
                 try
                 {
-                    byte LRC = msg[msg.Length - 1];
                     // Byte 3 is the command, byte 4 the status, byte 5 a length and byte 7 the OTA
                     // state. A reply too short for these indexes throws, and the catch below only
                     // logs it.
@@ -441,8 +440,7 @@ namespace ReaderLib.Net
 
         public void DefNDevParam()
         {
-            // Index 1 selects AP mode. Station auth index 4 is AUTH_WPA_WPA2_PSK and channel index
-            // 10 is channel 11.
+            // Index 1 selects AP mode. Channel index 10 is channel 11.
             cmbMode.SelectedIndex = 1;
             cmbProtocol.SelectedIndex = 0;
             cmbServType.SelectedIndex = 0;
@@ -453,7 +451,7 @@ namespace ReaderLib.Net
 
             txtStaSSID.Text = "your_ssid";
             txtStaPwd.Text = "your_pwd";
-            cmbStaAuthMode.SelectedIndex = 4;
+            cmbStaAuthMode.SelectedIndex = (int)AUTH_MODE.AUTH_WPA_WPA2_PSK;
             cmbStaChannel.SelectedIndex = 10;
             cmbStaDhcp.SelectedIndex = 0;
             txtStaIp.Text = "192.168.2.116";
@@ -462,7 +460,7 @@ namespace ReaderLib.Net
 
             txtAPSSID.Text = "AD-WIFI_" + mBctParam.MAC.Substring(6, 6);
             txtAPPwd.Text = "";
-            cmbAPAuthMode.SelectedIndex = 0;
+            cmbAPAuthMode.SelectedIndex = (int)AUTH_MODE.AUTH_OPEN;
             cmbAPChannel.SelectedIndex = 10;
             // Index 1 is "1-Enabled", so the AP hands out addresses by default.
             cmbAPDhcp.SelectedIndex = 1;
@@ -561,17 +559,15 @@ namespace ReaderLib.Net
             // Resetting to 0 makes the next Checking reply show the offered version.
             localUpdateStatus = 0;
             btnUpdate.Enabled = false;           
-            int ret = 0;
             // The result is not read here. The outcome shows up when a GetUpdateRet reply reaches
             // NetTran_NetTranReceived.
-            ret = netTran.GetUpdate(mBctParam);
+            netTran.GetUpdate(mBctParam);
         }
 
         private void btnUpdate_Click(object sender, EventArgs e)
         {
             // This is set before sending, so Checking replies from now on show "Upgrading...".
             localUpdateStatus = 1;
-            int ret = 0;
             byte[] ip = BctConvert.IPToBytes(txtUpdateIP.Text.Trim(), false);    
             byte[] port = BctConvert.PortToBytes(txtUpdatePort.Text.Trim(), false);
             byte[] path = Encoding.Default.GetBytes(txtUpdatePath.Text.Trim());
@@ -581,9 +577,9 @@ namespace ReaderLib.Net
             senddata.AddRange(ip);
             senddata.AddRange(port);
             senddata.AddRange(path);
-            senddata.Add((byte)0);//结尾
+            senddata.Add(0);//结尾
 
-            ret = netTran.SetUpdate(mBctParam, senddata.ToArray());
+            netTran.SetUpdate(mBctParam, senddata.ToArray());
         }
 
         private void btnDefInfo_Click(object sender, EventArgs e)

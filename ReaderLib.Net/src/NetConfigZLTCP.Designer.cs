@@ -32,7 +32,7 @@ namespace ReaderLib.Net
             this.label3 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.nudReconnection = new System.Windows.Forms.NumericUpDown();
-            this.nudDelayReset = new System.Windows.Forms.NumericUpDown();
+            this.nudKeepAlive = new System.Windows.Forms.NumericUpDown();
             this.lblReconnectionTime = new System.Windows.Forms.Label();
             this.lblKeepAlive = new System.Windows.Forms.Label();
             this.lblAutoReset = new System.Windows.Forms.Label();
@@ -88,7 +88,7 @@ namespace ReaderLib.Net
             this.grbSenior.SuspendLayout();
             this.pnlSenior.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudReconnection)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.nudDelayReset)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudKeepAlive)).BeginInit();
             this.panel4.SuspendLayout();
             this.grbComport.SuspendLayout();
             this.pnlCom.SuspendLayout();
@@ -236,7 +236,7 @@ namespace ReaderLib.Net
             this.pnlSenior.Controls.Add(this.label3);
             this.pnlSenior.Controls.Add(this.label1);
             this.pnlSenior.Controls.Add(this.nudReconnection);
-            this.pnlSenior.Controls.Add(this.nudDelayReset);
+            this.pnlSenior.Controls.Add(this.nudKeepAlive);
             this.pnlSenior.Controls.Add(this.lblReconnectionTime);
             this.pnlSenior.Controls.Add(this.lblKeepAlive);
             this.pnlSenior.Controls.Add(this.lblAutoReset);
@@ -288,23 +288,23 @@ namespace ReaderLib.Net
             0,
             0});
             // 
-            // nudDelayReset
+            // nudKeepAlive
             // 
-            this.nudDelayReset.Location = new System.Drawing.Point(343, 5);
-            this.nudDelayReset.Maximum = new decimal(new int[] {
+            this.nudKeepAlive.Location = new System.Drawing.Point(343, 5);
+            this.nudKeepAlive.Maximum = new decimal(new int[] {
             255,
             0,
             0,
             0});
-            this.nudDelayReset.Minimum = new decimal(new int[] {
+            this.nudKeepAlive.Minimum = new decimal(new int[] {
             0,
             0,
             0,
             0});
-            this.nudDelayReset.Name = "nudDelayReset";
-            this.nudDelayReset.Size = new System.Drawing.Size(56, 21);
-            this.nudDelayReset.TabIndex = 157;
-            this.nudDelayReset.Value = new decimal(new int[] {
+            this.nudKeepAlive.Name = "nudKeepAlive";
+            this.nudKeepAlive.Size = new System.Drawing.Size(56, 21);
+            this.nudKeepAlive.TabIndex = 157;
+            this.nudKeepAlive.Value = new decimal(new int[] {
             60,
             0,
             0,
@@ -896,7 +896,7 @@ namespace ReaderLib.Net
             this.pnlSenior.ResumeLayout(false);
             this.pnlSenior.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudReconnection)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.nudDelayReset)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudKeepAlive)).EndInit();
             this.panel4.ResumeLayout(false);
             this.panel4.PerformLayout();
             this.grbComport.ResumeLayout(false);
@@ -935,7 +935,7 @@ namespace ReaderLib.Net
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.NumericUpDown nudReconnection;
-        private System.Windows.Forms.NumericUpDown nudDelayReset;
+        private System.Windows.Forms.NumericUpDown nudKeepAlive;
         private System.Windows.Forms.Label lblReconnectionTime;
         private System.Windows.Forms.Label lblKeepAlive;
         private System.Windows.Forms.Label lblAutoReset;

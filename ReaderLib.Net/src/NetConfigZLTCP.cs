@@ -370,7 +370,7 @@ namespace ReaderLib.Net
             // Only bit 0 of Func_EN is the auto-reset flag: 0 is Disabled, 1 is Enabled.
             this.cmbAutoReset.SelectedIndex = para.Func_EN & 0x01;
             // The NumericUpDown range is 0..255, so every byte the device reports can be shown.
-            this.nudDelayReset.Value = para.KeepAlive;
+            this.nudKeepAlive.Value = para.KeepAlive;
             this.nudReconnection.Value = para.ReconTime;
             this.txtHttpPort.Text = BctConvert.BytesToPort(para.WebPort, 0, false).ToString();
 
@@ -389,8 +389,7 @@ namespace ReaderLib.Net
             // as a blank template, then stamped with this device's MAC.
             if (para.DevID == null)
             {
-                byte[] tmp = new byte[167];
-                para = BctConvert.BytesToStruct<NetDevParamZ>(tmp);
+                para = BctConvert.BytesToStruct<NetDevParamZ>(new byte[167]);
                 para.DevID = BctConvert.HexStringToByteArray(mBctParam.MAC);
             }
             para.DHCP = (byte)cmbDhcpMode.SelectedIndex;
@@ -447,7 +446,7 @@ namespace ReaderLib.Net
             }
             // Both NumericUpDowns are limited to 0..255, so the byte casts cannot overflow.
             para.ReconTime = (byte)nudReconnection.Value;
-            para.KeepAlive = (byte)nudDelayReset.Value;
+            para.KeepAlive = (byte)nudKeepAlive.Value;
             para.WebPort = BctConvert.PortToBytes(txtHttpPort.Text.Trim(), false);
         }
 
@@ -471,7 +470,7 @@ namespace ReaderLib.Net
             txtDevName.Text = "PRD5";
             txtMac.Text = this.mBctParam.MAC;
             cmbAutoReset.SelectedIndex = 0;
-            nudDelayReset.Value = 60;
+            nudKeepAlive.Value = 60;
             nudReconnection.Value = 6;
             txtHttpPort.Text = "80";
         }

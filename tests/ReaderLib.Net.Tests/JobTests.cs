@@ -97,7 +97,7 @@ namespace ReaderLib.Net.Tests
                 ui.Do(() =>
                 {
                     Array.Copy(new byte[] { 9, 1, 0xAA, 0, 0, 0, 0x52 }, ((NetTranZ)NetUi.Field(dlg, "netTran")).ParamPub.User_Param, 7);
-                    NetUi.Find<NumericUpDown>(dlg, "nudDelayReset").Value = 0;
+                    NetUi.Find<NumericUpDown>(dlg, "nudKeepAlive").Value = 0;
                     NetUi.Find<TextBox>(dlg, "txtDevName").Text = "中文名";
                 });
                 ui.SaveAndEnd(dlg);
@@ -107,7 +107,7 @@ namespace ReaderLib.Net.Tests
                 ui.Search();
                 ui.Select("Z");
                 Form dlg = ui.Config<NetConfigZLTCP>();
-                Assert.Equal(0, ui.Do(() => NetUi.Find<NumericUpDown>(dlg, "nudDelayReset").Value));
+                Assert.Equal(0, ui.Do(() => NetUi.Find<NumericUpDown>(dlg, "nudKeepAlive").Value));
                 Assert.Contains("regi: 52", Text(dlg, "rtxtUser", ui));
                 Assert.Equal(Encoding.Default.GetString(Encoding.Default.GetBytes("中文名"), 0, 6), Text(dlg, "txtDevName", ui));
                 ui.Do(() => dlg.Close());
