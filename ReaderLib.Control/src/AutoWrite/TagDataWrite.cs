@@ -119,8 +119,8 @@ namespace ReaderLib.Control.AutoWrite
             {
                 cmbStart.Items.Add(i);
             }
-            // A kept index must be below the last item. Anything else, including -1 after the list
-            // is rebuilt, snaps to the last position.
+            // A kept index must be below the last item. Anything else, including -1 when nothing
+            // was selected yet, snaps to the last position.
             if (index < cmbStart.Items.Count - 1 && index >= 0)
             {
                 cmbStart.SelectedIndex = index;
